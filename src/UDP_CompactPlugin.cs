@@ -17,6 +17,9 @@ namespace SymeVex.UDP_Compact
 
     public partial class UDP_CompactPlugin : BaseUnityPlugin
     {
+        internal static string BasePath;
+        internal static new ManualLogSource Logger;
+
         private void Awake()
         {
             Logger = base.Logger;
